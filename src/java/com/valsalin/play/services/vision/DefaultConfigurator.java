@@ -83,8 +83,10 @@ public class DefaultConfigurator implements CameraSource.ConfigurationCallback {
 		List<Camera.Size> pictureSizes = parameters.getSupportedPictureSizes();
 		if (pictureSizes != null) {
 			for (Camera.Size size : pictureSizes) {
-				if (picture == null && size.width * preview.height == size.height * preview.width)
+				if (size.width * preview.height == size.height * preview.width) {
 					picture = size;
+					break;
+				}
 			}
 		}
 		return new SizePair(preview, picture);
